@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
-using DoubleScreenNote2;
 using Xunit;
 
 namespace DoubleScreenNote2.Tests
