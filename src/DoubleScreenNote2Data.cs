@@ -124,6 +124,7 @@ namespace DoubleScreenNote2
                 if (r == MessageBoxResult.Yes)
                 {
                     SaveFile();
+                    if (IsChanged.Value) { return; }
                 }
                 else if (r == MessageBoxResult.Cancel)
                 {
@@ -177,7 +178,7 @@ namespace DoubleScreenNote2
                 IsChangeBySource = true;
                 this.UpperPageText.Value = UpperTexts.Value[UpperPageNumber.Value];
                 Window window = (MainWindow)Application.Current.MainWindow;
-                if (window == null) { return; }
+                if (window == null) { IsChangeBySource = false; return; }
                 TextBox upperTextBox = window.FindName("UpperTextBox") as TextBox;
                 if (upperTextBox != null)
                 {
@@ -197,9 +198,7 @@ namespace DoubleScreenNote2
             IsChangeBySource = true;
             this.LowerPageText.Value = LowerTexts.Value[UpperPageNumber.Value][LowerPageNumber.Value];
             Window window = (MainWindow)Application.Current.MainWindow;
-            // Returning here leaves IsChangeBySource true; this only happens while no main window
-            // exists.
-            if (window == null) { return; }
+            if (window == null) { IsChangeBySource = false; return; }
             TextBox lowerTextBox = window.FindName("LowerTextBox") as TextBox;
             if (lowerTextBox != null)
             {
@@ -404,8 +403,15 @@ namespace DoubleScreenNote2
             if (FilePath == string.Empty){ SaveAs(); return; }
             // The save object holds the live lists, not copies.
             DSN2SaveData saveData = new DSN2SaveData(Title.Value, UpperTexts.Value, LowerTexts.Value);
-            SaveToBinaryFile(saveData, FilePath);
-            IsChanged.Value = false;
+            try
+            {
+                SaveToBinaryFile(saveData, FilePath);
+                IsChanged.Value = false;
+            }
+            catch (Exception e)
+            {
+                MessageBox.Show(e.Message, "エラー", MessageBoxButton.OK, MessageBoxImage.Error);
+            }
         }
         public void SaveAs()
         {
@@ -423,8 +429,15 @@ namespace DoubleScreenNote2
                 FilePath = dialog.FileName;
                 Title.Value = Path.GetFileName(FilePath);
                 DSN2SaveData saveData = new DSN2SaveData(Title.Value, UpperTexts.Value, LowerTexts.Value);
-                SaveToBinaryFile(saveData, FilePath);
-                IsChanged.Value = false;
+                try
+                {
+                    SaveToBinaryFile(saveData, FilePath);
+                    IsChanged.Value = false;
+                }
+                catch (Exception e)
+                {
+                    MessageBox.Show(e.Message, "エラー", MessageBoxButton.OK, MessageBoxImage.Error);
+                }
             }
         }
         public void LoadFile()
@@ -435,6 +448,7 @@ namespace DoubleScreenNote2
                 if (r == MessageBoxResult.Yes)
                 {
                     SaveFile();
+                    if (IsChanged.Value) { return; }
                 }
                 else if (r == MessageBoxResult.Cancel)
                 {
@@ -499,22 +513,24 @@ namespace DoubleScreenNote2
         {
             try
             {
-                FileStream fs = new FileStream(path, FileMode.Open, FileAccess.Read);
-                BinaryFormatter bf = new BinaryFormatter();
-                // Limits deserialization to the save object and string lists listed in
-                // SaveDataBinder; any other type makes Deserialize throw, which ends up in the
-                // message below.
-                bf.Binder = new SaveDataBinder();
-                DSN2SaveData result = (DSN2SaveData)bf.Deserialize(fs);
-                fs.Close();
-                return result;
+                using (FileStream fs = new FileStream(path, FileMode.Open, FileAccess.Read))
+                {
+                    BinaryFormatter bf = new BinaryFormatter();
+                    // Limits deserialization to the save object and string lists listed in
+                    // SaveDataBinder; any other type makes Deserialize throw, which ends up in the
+                    // message below.
+                    bf.Binder = new SaveDataBinder();
+                    DSN2SaveData result = (DSN2SaveData)bf.Deserialize(fs);
+                    return result;
+                }
             }
             catch (Exception e)
             {
                 MessageBox.Show(e.Message, "エラー", MessageBoxButton.OK, MessageBoxImage.Error);
             }
-            // On any read failure an empty one-theme note is returned, and the caller's FilePath
-            // and Title still point at the failed file.
+            // On any read failure an empty one-theme note is returned and the failed file is let
+            // go, so the next save asks for a new path instead of overwriting it.
+            FilePath = "";
             return new DSN2SaveData();
 
         }

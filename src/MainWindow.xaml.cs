@@ -79,14 +79,15 @@ namespace DoubleScreenNote2
 
         public void Window_Closing(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            // Yes saves first; if this leads to SaveAs and its dialog is cancelled, the window
-            // still closes and the changes are lost. Cancel keeps the window open.
+            // Yes saves first; if the save is cancelled or fails, the window stays open. Cancel
+            // keeps the window open.
             if (doubleScreenNoteData.IsChanged.Value)
             {
                 var r = MessageBox.Show("画面を閉じる前に、変更を保存しますか？", "確認", MessageBoxButton.YesNoCancel);
                 if (r == MessageBoxResult.Yes)
                 {
                     doubleScreenNoteData.SaveFile();
+                    e.Cancel = doubleScreenNoteData.IsChanged.Value;
                 }
                 else if (r == MessageBoxResult.Cancel)
                 {
