@@ -146,7 +146,7 @@ namespace DoubleScreenNote2
         /// </summary>
         public void UpperTextBoxToSource()
         {
-            Window window = (MainWindow)Application.Current.MainWindow;
+            Window window = Application.Current.MainWindow;
             if (window == null) { return; }
             TextBox upperTextBox = window.FindName("UpperTextBox") as TextBox;
             if (upperTextBox != null)
@@ -157,7 +157,7 @@ namespace DoubleScreenNote2
         }
         public void LowerTextBoxToSource()
         {
-            Window window = (MainWindow)Application.Current.MainWindow;
+            Window window = Application.Current.MainWindow;
             if (window == null) { return; }
             TextBox lowerTextBox = window.FindName("LowerTextBox") as TextBox;
             if (lowerTextBox != null)
@@ -177,7 +177,7 @@ namespace DoubleScreenNote2
                 // source-to-box call completes, so edits are not flagged meanwhile.
                 IsChangeBySource = true;
                 this.UpperPageText.Value = UpperTexts.Value[UpperPageNumber.Value];
-                Window window = (MainWindow)Application.Current.MainWindow;
+                Window window = Application.Current.MainWindow;
                 if (window == null) { IsChangeBySource = false; return; }
                 TextBox upperTextBox = window.FindName("UpperTextBox") as TextBox;
                 if (upperTextBox != null)
@@ -197,7 +197,7 @@ namespace DoubleScreenNote2
             // the caller.
             IsChangeBySource = true;
             this.LowerPageText.Value = LowerTexts.Value[UpperPageNumber.Value][LowerPageNumber.Value];
-            Window window = (MainWindow)Application.Current.MainWindow;
+            Window window = Application.Current.MainWindow;
             if (window == null) { IsChangeBySource = false; return; }
             TextBox lowerTextBox = window.FindName("LowerTextBox") as TextBox;
             if (lowerTextBox != null)
