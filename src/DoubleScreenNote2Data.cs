@@ -95,8 +95,7 @@ namespace DoubleScreenNote2
             {
                 FilePath = args[1];
                 Title.Value = Path.GetFileName(FilePath);
-                DSN2SaveData d = LoadFromBinaryFile(FilePath);
-                LoadFromObject(d);
+                LoadFromObject(LoadFromBinaryFile(FilePath));
             }
 
         }
@@ -462,8 +461,7 @@ namespace DoubleScreenNote2
             {
                 FilePath = dialog.FileName;
                 Title.Value = Path.GetFileName(FilePath);
-                DSN2SaveData d = LoadFromBinaryFile(dialog.FileName);
-                LoadFromObject(d);
+                LoadFromObject(LoadFromBinaryFile(dialog.FileName));
             }
         }
         public void LoadFromObject(DSN2SaveData data)
@@ -520,8 +518,7 @@ namespace DoubleScreenNote2
                     // SaveDataBinder; any other type makes Deserialize throw, which ends up in the
                     // message below.
                     bf.Binder = new SaveDataBinder();
-                    DSN2SaveData result = (DSN2SaveData)bf.Deserialize(fs);
-                    return result;
+                    return (DSN2SaveData)bf.Deserialize(fs);
                 }
             }
             catch (Exception e)
