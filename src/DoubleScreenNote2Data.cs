@@ -74,17 +74,17 @@ namespace DoubleScreenNote2
             UpperSourceToTextBox();
             LowerSourceToTextBox();
             UpperPageNumberForText = UpperPageNumber
-                .CombineLatest(UpperTexts, UpperUpdate, (x, y, z) => $"{x + 1} / {y.Count}")
+                .CombineLatest(UpperTexts, UpperUpdate, (page, texts, update) => $"{page + 1} / {texts.Count}")
                 .ToReactiveProperty();
 
             // Guards against UpperPageNumber briefly pointing past LowerTexts, for example
             // mid-load, by showing "_/_". Example: theme 0 with 3 memos, on memo 1, shows "2 / 3".
             LowerPageNumberForText = UpperPageNumber
-                .CombineLatest(LowerTexts, LowerPageNumber, LowerUpdate, (x, y, z, a) => y.Count > x ? $"{z + 1} / {y[x].Count}" : "_/_")
+                .CombineLatest(LowerTexts, LowerPageNumber, LowerUpdate, (upperPage, texts, page, update) => texts.Count > upperPage ? $"{page + 1} / {texts[upperPage].Count}" : "_/_")
                 .ToReactiveProperty();
 
             WindowTitle = IsChanged
-                .CombineLatest(Title, (x, y) => $"{y}{(x ? "*" : "")} - ダブルスクリーンノート２")
+                .CombineLatest(Title, (changed, title) => $"{title}{(changed ? "*" : "")} - ダブルスクリーンノート２")
                 .ToReactiveProperty();
 
             IsChanged.Value = false;
@@ -485,9 +485,9 @@ namespace DoubleScreenNote2
                 Title.Value = data.Title;
                 IsChanged.Value = false;
             }
-            catch(Exception me)
+            catch(Exception ex)
             {
-                MessageBox.Show(me.ToString(), "エラー", MessageBoxButton.OK, MessageBoxImage.Error);
+                MessageBox.Show(ex.ToString(), "エラー", MessageBoxButton.OK, MessageBoxImage.Error);
             }
         }
         private void SaveCommandCanExecute(object sender, CanExecuteRoutedEventArgs e) { e.CanExecute = IsChanged.Value; }
