@@ -400,6 +400,13 @@ namespace DoubleScreenNote2
             // With no path yet this defers to SaveAs, which can be cancelled, leaving IsChanged
             // set.
             if (FilePath == string.Empty){ SaveAs(); return; }
+            SaveToFilePath();
+        }
+        /// <summary>
+        /// Writes the note to FilePath; on failure the error is shown and IsChanged stays set.
+        /// </summary>
+        private void SaveToFilePath()
+        {
             // The save object holds the live lists, not copies.
             DSN2SaveData saveData = new DSN2SaveData(Title.Value, UpperTexts.Value, LowerTexts.Value);
             try
@@ -427,16 +434,7 @@ namespace DoubleScreenNote2
             {
                 FilePath = dialog.FileName;
                 Title.Value = Path.GetFileName(FilePath);
-                DSN2SaveData saveData = new DSN2SaveData(Title.Value, UpperTexts.Value, LowerTexts.Value);
-                try
-                {
-                    SaveToBinaryFile(saveData, FilePath);
-                    IsChanged.Value = false;
-                }
-                catch (Exception e)
-                {
-                    MessageBox.Show(e.Message, "エラー", MessageBoxButton.OK, MessageBoxImage.Error);
-                }
+                SaveToFilePath();
             }
         }
         public void LoadFile()
